@@ -1,0 +1,8 @@
+namespace ClientDownloader
+{
+    public enum Language
+    {
+        English,
+        Russian
+    }
+}
