@@ -10,13 +10,13 @@ namespace ClientDownloader
     {
         protected override WebRequest GetWebRequest(Uri uri)
         {
-            WebRequest w = base.GetWebRequest(uri);
+            HttpWebRequest request = (HttpWebRequest)base.GetWebRequest(uri);
             // Infinite covers both the response wait and each stream read, so slow large downloads
             // never abort.
-            w.Timeout = System.Threading.Timeout.Infinite;
-            ((HttpWebRequest)w).ReadWriteTimeout = System.Threading.Timeout.Infinite;
-            ((HttpWebRequest)w).ProtocolVersion = HttpVersion.Version10;
-            return w;
+            request.Timeout = System.Threading.Timeout.Infinite;
+            request.ReadWriteTimeout = System.Threading.Timeout.Infinite;
+            request.ProtocolVersion = HttpVersion.Version10;
+            return request;
         }
     }
 }
